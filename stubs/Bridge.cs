@@ -212,7 +212,9 @@ namespace Microsoft.Dexterity.Bridge
 
     public abstract class ProcedureBase : ScriptBase
     {
-        protected abstract void FireInvokeEvent(Argument[] args, Delegate handler);
+        protected virtual void FireInvokeEvent(Argument[] args, Delegate handler)
+        {
+        }
 
         internal override void Fire(Argument[] args, Delegate handler)
         {
@@ -222,7 +224,9 @@ namespace Microsoft.Dexterity.Bridge
 
     public abstract class FunctionBase : ScriptBase
     {
-        protected abstract void FireInvokeEvent(Argument[] args, Argument returnValue, Delegate handler);
+        protected virtual void FireInvokeEvent(Argument[] args, Argument returnValue, Delegate handler)
+        {
+        }
 
         /// <summary>
         /// Slot 0 is the return value; the handlers get the other slots and the return slot apart,

@@ -125,7 +125,7 @@ namespace MeepConnectorInterface
             {
             string message = String.Empty;
 
-            e.result = Zalvario.Meep.Connector.VendorEnrollment.ImportPendingEnrollments(e.inParam1, Dynamics.Globals.IntercompanyId.Value, e.inParam2, ref message);
+            e.result = Zalvario.Meep.Connector.VendorEnrollment.ImportPendingEnrollments(e.inParam1, Dynamics.Globals.IntercompanyId.Value, e.inParam2, out message);
             // e.result is already false when this throws, so the caller sees the exception rather
             // than the false value.
             if(!e.result)
@@ -139,7 +139,7 @@ namespace MeepConnectorInterface
 
             // Called with the caller's second parameter and false. SendVendorUpdates instead
             // passes the current intercompany ID followed by the caller's second parameter.
-            if(!vendorMasterFile.Generate(e.inParam1, e.inParam2, false, ref message))
+            if(!vendorMasterFile.Generate(e.inParam1, e.inParam2, false, out message))
                 {
                 throw new Exception(message);
                 }
@@ -154,7 +154,7 @@ namespace MeepConnectorInterface
 
             // The intercompany ID is read from the current company's globals, not taken from the
             // caller.
-            if(!vendorMasterFile.Generate(e.inParam1, Dynamics.Globals.IntercompanyId.Value, e.inParam2, ref message))
+            if(!vendorMasterFile.Generate(e.inParam1, Dynamics.Globals.IntercompanyId.Value, e.inParam2, out message))
                 {
                 throw new Exception(message);
                 }
@@ -277,7 +277,7 @@ namespace MeepConnectorInterface
             string outMessage = default;
             // The result and message go back exactly as CreateResources left them; exceptions are
             // not caught here, and the message is copied even on success.
-            e.result = Zalvario.Meep.Connector.Deployment.CreateResources(e.inParam1, ref outMessage);
+            e.result = Zalvario.Meep.Connector.Deployment.CreateResources(e.inParam1, out outMessage);
             e.inoutParam2 = outMessage;
             }
 
