@@ -3,8 +3,10 @@
 using System;
 using System.Linq;
 using MeepConnectorInterface;
+using Micr.Company;
 using Microsoft.Dexterity.Applications;
 using Microsoft.Dexterity.Bridge;
+using Zalvario.Sys.Enums;
 
 namespace Example
 {
@@ -42,6 +44,8 @@ namespace Example
             {
                 Console.WriteLine("meFlowObj GetUserName(sa): " + MekormaMicr.Forms.MeFlowObj.Functions.GetUserName.Invoke("sa"));
                 Console.WriteLine("MPP_Company_Setup MEM_Decentralized_Batch_Number(1): " + MultiBatchManagement.Forms.MppCompanySetup.Functions.MemDecentralizedBatchNumber.Invoke(1));
+                new MicrAuditLog("Data Source=localhost;Initial Catalog=TWO;Integrated Security=true;Connect Timeout=1", QueueType.PmBatch, out var auditMessage);
+                Console.WriteLine("check audit log of TWO: " + (auditMessage == "" ? "ready" : auditMessage));
             }
             return 0;
         }

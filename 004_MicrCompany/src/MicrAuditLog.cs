@@ -1,4 +1,5 @@
 using Micr.Company;
+using Zalvario.Meep.Connector;
 using Micr.BatchProcessing.Classes;
 using Me.Micr.Company;
 using Me.Micr.System;
