@@ -92,15 +92,15 @@ namespace Tests
         [Fact]
         public void ServiceRepliesAreReadLineByLine()
         {
-            Assert.True(PaymentFile.TryParseResponseLine(" 42 , TRX-9 ", out var paymentRecordId, out var transactionId));
+            Assert.True(InboundFile.TryParseLine(" 42 , TRX-9 ", out var paymentRecordId, out var transactionId));
             Assert.Equal((42, "TRX-9"), (paymentRecordId, transactionId));
-            Assert.False(PaymentFile.TryParseResponseLine("PaymentRecordId,TransactionId", out _, out _));
-            Assert.False(PaymentFile.TryParseResponseLine("42,", out _, out _));
-            Assert.False(PaymentFile.TryParseResponseLine("", out _, out _));
+            Assert.False(InboundFile.TryParseLine("PaymentRecordId,TransactionId", out _, out _));
+            Assert.False(InboundFile.TryParseLine("42,", out _, out _));
+            Assert.False(InboundFile.TryParseLine("", out _, out _));
 
-            Assert.True(RemoteBankAccount.TryParseAccountLine("7,000123456", out var bankAccountId, out var accountNumber));
+            Assert.True(InboundFile.TryParseLine("7,000123456", out var bankAccountId, out var accountNumber));
             Assert.Equal((7, "000123456"), (bankAccountId, accountNumber));
-            Assert.False(RemoteBankAccount.TryParseAccountLine("Id,AccountNumber", out _, out _));
+            Assert.False(InboundFile.TryParseLine("Id,AccountNumber", out _, out _));
 
             var profile = new CompanyProfile();
             Assert.True(profile.Parse("acme, KEY-1, FIRST BANK, 12, true"));

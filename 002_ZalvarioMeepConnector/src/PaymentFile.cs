@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -60,7 +59,8 @@ namespace Zalvario.Meep.Connector
 
         /// <summary>
         /// Keeps the service's reply for the file, stores each payment's transaction id and then
-        /// creates the file's virtual card invoice. Reply lines that do not parse are skipped.
+        /// creates the file's virtual card invoice. A reply line holds the payment's record id and
+        /// its transaction id; lines that do not parse are skipped.
         /// </summary>
         public static bool ProcessResponse(string connectionString, string dbName, int paymentFileId, ref string message)
         {
@@ -81,7 +81,7 @@ namespace Zalvario.Meep.Connector
                         {
                             int paymentRecordId;
                             string transactionId;
-                            if (TryParseResponseLine(reader.ReadLine(), out paymentRecordId, out transactionId))
+                            if (InboundFile.TryParseLine(reader.ReadLine(), out paymentRecordId, out transactionId))
                                 SetTransactionId(sqlConx, paymentFileId, paymentRecordId, transactionId);
                         }
                         var errorMessage = CreateVcardsPayment(sqlConx, paymentFileId);
@@ -96,18 +96,6 @@ namespace Zalvario.Meep.Connector
                 message = exc.Message;
                 return false;
             }
-        }
-
-        /// <summary>
-        /// One reply line: the payment's record id and its transaction id, comma-separated.
-        /// </summary>
-        internal static bool TryParseResponseLine(string line, out int paymentRecordId, out string transactionId)
-        {
-            var fields = (line ?? "").Split(',');
-            transactionId = fields.Length == 2 ? fields[1].Trim() : "";
-            if (!int.TryParse(fields[0].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out paymentRecordId) || transactionId == "")
-                return false;
-            return true;
         }
 
         private static void SetTransactionId(SqlConnection conx, int paymentFileId, int paymentRecordId, string transactionId)

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -7,7 +6,8 @@ namespace Zalvario.Meep.Connector
 {
     /// <summary>
     /// Links the chequebooks of every configured company to the company's bank accounts on the
-    /// payment service, matched by bank account number.
+    /// payment service, matched by bank account number. The service lists one account a line: its
+    /// id and its bank account number.
     /// </summary>
     public static class RemoteBankAccount
     {
@@ -26,7 +26,7 @@ namespace Zalvario.Meep.Connector
                         {
                             int bankAccountId;
                             string accountNumber;
-                            if (TryParseAccountLine(reader.ReadLine(), out bankAccountId, out accountNumber))
+                            if (InboundFile.TryParseLine(reader.ReadLine(), out bankAccountId, out accountNumber))
                                 SetBankAccountId(sqlConx, bankAccountId, accountNumber);
                         }
                     }
@@ -38,17 +38,6 @@ namespace Zalvario.Meep.Connector
                 message = exc.Message;
                 return false;
             }
-        }
-
-        /// <summary>
-        /// One line of the service's account list: the account id and the bank account number,
-        /// comma-separated.
-        /// </summary>
-        internal static bool TryParseAccountLine(string line, out int bankAccountId, out string accountNumber)
-        {
-            var fields = (line ?? "").Split(',');
-            accountNumber = fields.Length == 2 ? fields[1].Trim() : "";
-            return int.TryParse(fields[0].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out bankAccountId) && accountNumber != "";
         }
 
         private static void SetBankAccountId(System.Data.SqlClient.SqlConnection conx, int bankAccountId, string accountNumber)
