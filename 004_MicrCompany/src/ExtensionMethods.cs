@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
+using Zalvario.Classes.HelperClasses;
 using Zalvario.Common.Classes.HelperClasses;
 
 namespace Zalvario.Common.Classes.ExtensionMethods
@@ -160,10 +160,7 @@ namespace Zalvario.ExtensionMethods
                       "if @@ROWCOUNT = 0" + Environment.NewLine +
                       "    insert into [" + table + "] (" + string.Join(", ", columns.Select(p => "[" + ObjectHelpers.ColumnName(p) + "]")) + ")" + Environment.NewLine +
                       "    values (" + string.Join(", ", columns.Select(p => "@" + p.Name)) + ")" + Environment.NewLine;
-            var opened = conx.State == ConnectionState.Closed;
-            if (opened)
-                conx.Open();
-            try
+            SQLHelpers.WhileOpen(conx, () =>
             {
                 foreach (var item in items)
                     using (var cmd = conx.CreateCommand())
@@ -176,12 +173,8 @@ namespace Zalvario.ExtensionMethods
                         }
                         cmd.ExecuteNonQuery();
                     }
-            }
-            finally
-            {
-                if (opened)
-                    conx.Close();
-            }
+                return items;
+            });
         }
     }
 }

@@ -88,15 +88,11 @@ namespace Zalvario.Classes.HelperClasses
         }
 
         /// <summary>
-        /// Runs a query and reads each row. A closed connection is opened for the query and closed
-        /// again; an open one stays open.
+        /// Runs a query and reads each row.
         /// </summary>
         internal static List<T> Read<T>(SqlConnection conx, string stm, Func<SqlDataReader, T> read, params SqlParameter[] parameters)
         {
-            var opened = conx.State == ConnectionState.Closed;
-            if (opened)
-                conx.Open();
-            try
+            return WhileOpen(conx, () =>
             {
                 using (var cmd = conx.CreateCommand())
                 {
@@ -108,6 +104,21 @@ namespace Zalvario.Classes.HelperClasses
                             rows.Add(read(reader));
                     return rows;
                 }
+            });
+        }
+
+        /// <summary>
+        /// Does the work on the connection: a closed connection is opened for it and closed again,
+        /// an open one stays open.
+        /// </summary>
+        internal static T WhileOpen<T>(SqlConnection conx, Func<T> work)
+        {
+            var opened = conx.State == ConnectionState.Closed;
+            if (opened)
+                conx.Open();
+            try
+            {
+                return work();
             }
             finally
             {
