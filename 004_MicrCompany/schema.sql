@@ -108,7 +108,7 @@ create table dbo.ME_Check_Audit_HDR (
     MeVoided smallint not null,
     PaymentNumber varchar(255) not null,
     VENDORID varchar(15) not null,
-    primary key (ME_Queue_ID, BACHNUMB, USERID, MeSeqNumber, CheckId)
+    primary key (ME_Queue_ID, BACHNUMB, USERID, MeSeqNumber, CheckId, DOCNUMBR)
 )
 
 create table dbo.ME_Check_Audit_HDR_HIST (
@@ -174,7 +174,7 @@ create table dbo.ME_Check_Audit_Detail (
     DOCNUMBR varchar(21) not null,
     MeFieldName varchar(255) not null,
     FieldValue varchar(255) not null,
-    primary key (ME_Queue_ID, BACHNUMB, USERID, MeSeqNumber, CheckId, SEQNUMBR)
+    primary key (ME_Queue_ID, BACHNUMB, USERID, MeSeqNumber, CheckId, SEQNUMBR, DOCNUMBR)
 )
 
 create table dbo.ME_Check_Audit_Detail_HIST (
@@ -212,7 +212,7 @@ create table dbo.ME_Check_Audit_Currency_Detail (
     MeNegativeSymbolAmountPlacement bit not null,
     MeNegativeSymbolPlacement bit not null,
     MeThousandSymbol varchar(255) not null,
-    primary key (ME_Queue_ID, BACHNUMB, USERID, MeSeqNumber, SEQNUMBR)
+    primary key (ME_Queue_ID, BACHNUMB, USERID, MeSeqNumber, SEQNUMBR, DOCNUMBR)
 )
 
 create table dbo.ME_Check_Audit_Currency_Detail_HIST (

@@ -33,6 +33,14 @@ namespace Me.Micr.Company
         public DbSet<MeCheckAuditDetailHist> MeCheckAuditDetailHist { get; set; }
         public DbSet<MeCheckAuditCurrencyDetail> MeCheckAuditCurrencyDetail { get; set; }
         public DbSet<MeCheckAuditCurrencyDetailHist> MeCheckAuditCurrencyDetailHist { get; set; }
+
+        /// <summary>
+        /// Amounts are numeric(19,5) in the tables, like the host's.
+        /// </summary>
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            modelBuilder.Properties<decimal>().Configure(p => p.HasPrecision(19, 5));
+        }
     }
 
     /// <summary>
@@ -228,7 +236,8 @@ namespace Me.Micr.Company
         public short CurrencyIndex { get; set; }
         [Column("DOCDATE")]
         public DateTime DocumentDate { get; set; }
-        [Column("DOCNUMBR")]
+        [Key]
+        [Column("DOCNUMBR", Order = 5)]
         public string DocumentNumber { get; set; }
         public bool MeRefundCheck { get; set; }
         public short MeVoided { get; set; }
@@ -383,7 +392,8 @@ namespace Me.Micr.Company
         public string CategoryName { get; set; }
         [Column("DATE1")]
         public DateTime Date { get; set; }
-        [Column("DOCNUMBR")]
+        [Key]
+        [Column("DOCNUMBR", Order = 6)]
         public string DocumentNumber { get; set; }
         public string MeFieldName { get; set; }
         public string FieldValue { get; set; }
@@ -455,7 +465,8 @@ namespace Me.Micr.Company
         [Column("CHEKBKID")]
         public string CheckbookId { get; set; }
         public int CheckId { get; set; }
-        [Column("DOCNUMBR")]
+        [Key]
+        [Column("DOCNUMBR", Order = 5)]
         public string DocumentNumber { get; set; }
         public string CurrencySymbol { get; set; }
         public short DecimalPlacesCurrency { get; set; }

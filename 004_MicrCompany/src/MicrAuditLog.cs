@@ -1884,7 +1884,7 @@ namespace Micr.Company
 
                     // Audit the currency details
                     checkAuditCurrencyDetails = companyDb.MeCheckAuditCurrencyDetail
-                        .Where(cd => cd.QueueId == this.QueueType && cd.BatchNumber == batchNumber && cd.CheckbookId == checkbookId && (cd.DocumentNumber == documentNumber || documentNumber == null) && cd.UserId == userId && cd.SequenceNumber == sequenceNumber)
+                        .Where(cd => cd.QueueId == this.QueueType && cd.BatchNumber == batchNumber && cd.CheckbookId == checkbookId && (cd.DocumentNumber == documentNumber || documentNumber == null) && cd.UserId == userId && cd.MeSeqNumber == sequenceNumber)
                         .ToList();
                     companyDb.MeCheckAuditCurrencyDetailHist.AddRange(checkAuditCurrencyDetails.Select(cd => ((MeCheckAuditCurrencyDetailHist)cd).DoFirst(d =>
                     {
@@ -1915,7 +1915,7 @@ namespace Micr.Company
                     
                     // Audit the generic info
                     checkGeneralInfo = companyDb.MeCheckAuditGenInfo
-                        .Where(gi => gi.BatchNumber == batchNumber && gi.CheckbookId == checkbookId && gi.QueueId == this.QueueType && gi.UserId == userId && gi.SequenceNumber == sequenceNumber)
+                        .Where(gi => gi.BatchNumber == batchNumber && gi.CheckbookId == checkbookId && gi.QueueId == this.QueueType && gi.UserId == userId && gi.MeSeqNumber == sequenceNumber)
                         .ToList();
                     companyDb.MeCheckAuditGenInfoHist.AddRange(
                         checkGeneralInfo.Select(gi => ((MeCheckAuditGenInfoHist)gi).DoFirst(d =>
@@ -1926,7 +1926,7 @@ namespace Micr.Company
                     
                     // Audit the check level info
                     checkAuditDetail = companyDb.MeCheckAuditDetail
-                        .Where(cad => cad.QueueId == this.QueueType && cad.BatchNumber == batchNumber && cad.CheckbookId == checkbookId && cad.UserId == userId && cad.SequenceNumber == sequenceNumber)
+                        .Where(cad => cad.QueueId == this.QueueType && cad.BatchNumber == batchNumber && cad.CheckbookId == checkbookId && cad.UserId == userId && cad.MeSeqNumber == sequenceNumber)
                         .ToList();
                     companyDb.MeCheckAuditDetailHist.AddRange(checkAuditDetail.Select(cad => ((MeCheckAuditDetailHist)cad).DoFirst(d =>
                     {
