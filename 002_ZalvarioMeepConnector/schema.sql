@@ -36,14 +36,12 @@ create table dbo.MEEP_VendorEnrollment (
 
 create table dbo.MEEP_VendorChangesPending (
     VENDORID char(15) not null,
-    ADRSCODE char(15) not null,
-    primary key (VENDORID, ADRSCODE)
+    ADRSCODE char(15) not null
 )
 
 create table dbo.MEEP_VendorChangesQueued (
     VENDORID char(15) not null,
-    ADRSCODE char(15) not null,
-    primary key (VENDORID, ADRSCODE)
+    ADRSCODE char(15) not null
 )
 
 create table dbo.MEEP_PaymentFile (

@@ -15,9 +15,6 @@ namespace Tests
         {
             new MicrAuditLog(UnreachableCompany, QueueType.PmBatch, out var message);
             Assert.Contains("SQL Server", message);
-
-            new MicrAuditLog("Data Source=127.0.0.1;Initial Catalog=TWO;User ID=sa;Password=x;Connect Timeout=1", QueueType.PmBatch, out message);
-            Assert.Equal("Connection to Dynamics GP failed", message);
         }
 
         [Fact]

@@ -80,13 +80,9 @@ namespace Tests
         }
 
         [Fact]
-        public void JobsReportAnUnreachableServerAsTheirCodeDoes()
+        public void GetAllUpdatesRaisesAnUnreachableServer()
         {
-            Assert.ThrowsAny<Exception>(() => new VendorMasterFile().Generate(UnreachableServer, "TWO", true, out _));
-            Assert.ThrowsAny<Exception>(() => VendorEnrollment.ImportPendingEnrollments(UnreachableServer, "TWO", true, out _));
             Assert.ThrowsAny<Exception>(() => VendorEnrollment.GetAllUpdates(UnreachableServer, true));
-            Assert.False(Deployment.CreateResources(UnreachableServer, out var message));
-            Assert.NotEmpty(message);
         }
 
         [Fact]

@@ -29,9 +29,9 @@ namespace Zalvario.Meep.Connector
             Request(company, HttpMethod.Post, "qualification/files/" + Uri.EscapeDataString(fileName), new StreamContent(stream)).Dispose();
         }
 
-        internal static Stream GetCompanyProfile(CompanyConfiguration company)
+        internal static Stream GetCompanyProfile(CompanyConfiguration company, string companyId)
         {
-            return Request(company, HttpMethod.Get, "profile", null);
+            return Request(company, HttpMethod.Get, "profiles/" + Uri.EscapeDataString(companyId), null);
         }
 
         internal static void SendPaymentFile(CompanyConfiguration company, Stream stream, string fileName)

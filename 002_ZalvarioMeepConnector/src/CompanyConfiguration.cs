@@ -37,16 +37,20 @@ namespace Zalvario.Meep.Connector
         public string CheckbookForCheck { get; private set; }
 
         /// <summary>
-        /// Reads the company's configuration row; a company without one is an error.
+        /// Reads the company's configuration row; a company without one is an error. When no
+        /// company is named, the company is the database that the connection string names.
         /// </summary>
         public void GetCompanyDetails(string connectionString, string dbName)
         {
             using (var sqlConx = ConnectionFactory.GetConnection(connectionString))
             {
                 sqlConx.Open();
-                sqlConx.ChangeDatabase(dbName);
+                if (string.IsNullOrEmpty(dbName))
+                    DatabaseName = sqlConx.Database;
+                else
+                    sqlConx.ChangeDatabase(dbName);
                 if (!Read(sqlConx, false))
-                    throw new Exception(string.Format("Company {0} has no payment service configuration.", dbName));
+                    throw new Exception(string.Format("Company {0} has no payment service configuration.", DatabaseName));
             }
         }
 

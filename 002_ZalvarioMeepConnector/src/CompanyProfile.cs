@@ -1,12 +1,15 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using Zalvario.Meep.Connector;
 
 namespace Zalvario.Meep.Libraries
 {
     /// <summary>
-    /// The payment service's registration of one company. The service answers with one line,
+    /// The payment service's registration of one company, asked by its company id (the INTERID that
+    /// the qualification file sent) through the first configured company, since a newly qualified
+    /// company has no subdomain or access key of its own yet. The service answers with one line,
     /// comma-separated: Subdomain, AccessKey, GpCheckbookId, BankAccountId, IsDeclined (true/false).
     /// </summary>
     public class CompanyProfile
@@ -21,10 +24,9 @@ namespace Zalvario.Meep.Libraries
         {
             try
             {
-                var company = new CompanyConfiguration { DatabaseName = dbName };
-                company.GetCompanyDetails(connectionString, dbName);
+                var company = CompanyConfiguration.GetCompanies(connectionString).First();
                 string line;
-                using (var reader = new StreamReader(AcomConnector.GetCompanyProfile(company)))
+                using (var reader = new StreamReader(AcomConnector.GetCompanyProfile(company, dbName)))
                     line = reader.ReadLine();
                 if (!Parse(line))
                     throw new Exception(string.Format("The payment service sent an unreadable profile for company {0}: {1}", dbName, line));
