@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using Microsoft.Dexterity;
 using System.Diagnostics;
+using System.Runtime.CompilerServices;
 
 namespace Zalvario.Meep.Connector
 {
@@ -18,6 +19,9 @@ namespace Zalvario.Meep.Connector
         }
 
         //The connectionString is used to determine if the user wants to use Integrated Security
+        // Synchronized: the setup and the shared GPConnection's Connect and ReturnCode are used by
+        // one caller at a time.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static SqlConnection GetConnection(string connectionString)
         {
             //Make sure we've initialized the class.

@@ -147,7 +147,7 @@ namespace Zalvario.Meep.Connector
                 "	from inserted i join deleted d on d.VENDORID = i.VENDORID" + Environment.NewLine +
                 "	where not exists (select * from dbo.MEEP_VendorChangesPending p " + Environment.NewLine +
                 "	                   where p.VENDORID = i.VENDORID" + Environment.NewLine +
-                "					     and (p.ADRSCODE = '*'  or i.VNDCHKNM = d.VNDCHKNM)" + Environment.NewLine +
+                "					     and p.ADRSCODE in ('*', case when i.VNDCHKNM <> d.VNDCHKNM or (i.VNDCHKNM = '' and i.VENDNAME <> d.VENDNAME) then '*' else '' end)" + Environment.NewLine +
                 "	                   )" + Environment.NewLine +
                 "	  and (i.VNDCHKNM <> d.VNDCHKNM" + Environment.NewLine +
                 "	    or (i.VNDCHKNM = '' and i.VENDNAME <> d.VENDNAME)" + Environment.NewLine +

@@ -40,7 +40,7 @@ namespace Zalvario.Meep.Connector
             {
                 // The reply is saved to the inbound folder before any line is applied, so it is
                 // kept even when applying fails. The stream must be seekable for the rewind below.
-                var stream = AcomConnector.GetVendorsEnrollment(company, changesOnly);
+                using var stream = AcomConnector.GetVendorsEnrollment(company, changesOnly);
                 Directory.CreateDirectory(company.InPathVendorEnrollm);
                 var outputFile = Path.Combine(company.InPathVendorEnrollm, fileName);  
                 using (var file = new FileStream(outputFile, FileMode.Create, FileAccess.Write))

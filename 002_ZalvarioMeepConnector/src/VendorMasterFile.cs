@@ -62,9 +62,10 @@ namespace Zalvario.Meep.Connector
                                 // reads from the current position, so the stream is rewound first.
                                 stream.Position = 0;
                                 AcomConnector.SendVendorFile(company, stream, fileName, out errorMessage);
-                                // Reached only when the send does not throw. On an exception the
-                                // queue is kept, and the next collect step skips pairs already
-                                // queued.
+                                // A refused send keeps the queue, whether it throws or reports its
+                                // message, and the next collect step skips pairs already queued.
+                                if (!string.IsNullOrEmpty(errorMessage))
+                                    return false;
                                 VendorMasterTracker.SetVendorsStatus(sqlConx, company.ConfigId);
                             }
                         }
