@@ -88,6 +88,10 @@ namespace Tests
                 Field<bool> fromDefaultField = false;
                 procedure.Invoke(2, "ENT", 4, ref nameField, ref binField, ref codeField, ref fromDefaultField);
                 Assert.Equal(("Laser on 2/ENT/4", "Tray 2", "P4", true), (nameField.Value, binField.Value, codeField.Value, fromDefaultField.Value));
+
+                bool? omitted = null;
+                procedure.Invoke(1, "ENT", 3, ref name, ref bin, ref code, ref omitted);
+                Assert.Equal(true, omitted);
             }
             finally
             {

@@ -1356,10 +1356,10 @@ private bool Disposed_
 				Microsoft.Dexterity.Bridge.Field<bool> arg6;
 				Nullable<bool> _arg6 = OioFromDefault
 				;
-				// A null OioFromDefault leaves arg6 null rather than false, so "not supplied"
-				// stays distinct from an explicit false. With a value, the Field is built from
-				// that value.
-				if (_arg6.HasValue) {arg6 = _arg6.GetValueOrDefault();} else {arg6 = null;}
+				// A null OioFromDefault is passed as false, the value of an omitted flag, since
+				// the typed overload writes the result back into arg6. With a value, the Field is
+				// built from that value.
+				if (_arg6.HasValue) {arg6 = _arg6.GetValueOrDefault();} else {arg6 = false;}
 				;
 				Invoke(arg0, arg1, arg2, ref arg3, ref arg4, ref arg5, ref arg6);
 				// Results come from the local Field copies that the typed overload updated; the
@@ -1367,8 +1367,8 @@ private bool Disposed_
 				IoPrinterName = (String)arg3;
 				IoBin = (String)arg4;
 				OioPrinterCode = (String)arg5;
-				// Converting back to Boolean? keeps the nullable shape of the parameter, so a
-				// caller that passed null is not handed a plain bool.
+				// Converting back to Boolean? keeps the nullable shape of the parameter; a caller
+				// that passed null gets the script's value.
 				OioFromDefault = (Boolean?)arg6;
 			}
 		} // class MppCompanySetupForm.GetMmmPrinterInformationProcedure
