@@ -1235,11 +1235,11 @@ namespace Micr.Company
                     date = pmApply.DiscountDate;
                     val = blank ? "BLANK" : "USINGDATEFIELD";
                     return true;
-                case "Discount Taken Total":
+                case "Discount Taken Amount":
                 case "Voucher Discount Taken Amount":
                     val = blank ? "BLANK" : pmApply.DiscountTakenAmount.ToString();
                     return true;
-                case "Discount Taken Amount":
+                case "Discount Taken Total":
                 case "Voucher Discount Taken Total":
                     val = blank ? "BLANK" : pmApply.DiscountTakenTotal.ToString();
                     return true;
@@ -1383,6 +1383,7 @@ namespace Micr.Company
                     val = pmDocument.PaymentTermsId;
                     return true;
                 case "Posting Date":
+                    val = "USINGDATEFIELD";
                     date = pmDocument.PostingDate;
                     return true;
                 case "Purchase Order Number":
@@ -1610,7 +1611,8 @@ namespace Micr.Company
                     ObjectHelpers.GetClassTableName<MeCheckAudit>(),
                     ObjectHelpers.GetClassTableName<MeCheckAuditHdr>(),
                     ObjectHelpers.GetClassTableName<MeCheckAuditGenInfo>(),
-                    ObjectHelpers.GetClassTableName<MeCheckAuditDetail>()
+                    ObjectHelpers.GetClassTableName<MeCheckAuditDetail>(),
+                    ObjectHelpers.GetClassTableName<MeCheckAuditCurrencyDetail>()
                 };
 
                 SqlTransaction transaction = null;
@@ -1624,7 +1626,7 @@ namespace Micr.Company
                     foreach (var t in tables)
                     {
                         // The batch column name comes from MeCheckAudit and is reused for every
-                        // table, so all four tables must use the same column name.
+                        // table, so all five tables must use the same column name.
                         cmd.CommandText = @" UPDATE [" + t + @"] SET [" + chkAudBatch + @"] = @ToBatchNumber WHERE [" + chkAudBatch + @"] = @FromBatchNumber ";
                         cmd.ExecuteNonQuery();
                     }
@@ -2158,8 +2160,8 @@ namespace Micr.Company
         /// </summary>
         public void Dispose()
         {
-            ((IDisposable)Connection).Dispose();
-            ((IDisposable)SystemConnection).Dispose();
+            ((IDisposable)Connection)?.Dispose();
+            ((IDisposable)SystemConnection)?.Dispose();
         }
 
         #endregion
