@@ -12,7 +12,7 @@ namespace Zalvario.Meep.Connector
 
         static void Initialize()
         {
-            int result = GPConnection.Startup();
+            GPConnection.Startup();
             _gpConnObj = new GPConnection();
             _gpConnObj.Init("Zalvario", "YOUR_GP_CONNECTION_KEY");
             _gpConnObj.LoginCompatibilityMode = false;

@@ -81,7 +81,6 @@ namespace Zalvario.Meep.Connector
                         }
                     }
                 }
-                stream.Dispose();
                 message = "";
                 return true;
             }
@@ -170,8 +169,6 @@ namespace Zalvario.Meep.Connector
             if (!Directory.Exists(archiveDir))
                 Directory.CreateDirectory(archiveDir);
             var fileName = Path.GetFileName(file);
-            if (!Directory.Exists(archiveDir))
-                Directory.CreateDirectory(archiveDir);
             var fileArchivePath = Path.Combine(archiveDir, fileName);
             while (File.Exists(fileArchivePath))
                 File.Delete(fileArchivePath);
