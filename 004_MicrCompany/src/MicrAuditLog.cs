@@ -398,7 +398,7 @@ namespace Micr.Company
         {
             // Records whether this method opened the connection, so only a connection it opened
             // gets closed. A connection the caller left open stays open.
-            bool flag = false;
+            bool openedConnection = false;
             exceptionMessage = string.Empty;
 
             try
@@ -408,7 +408,7 @@ namespace Micr.Company
                     if (Connection.State == ConnectionState.Closed)
                     {
                         Connection.Open();
-                        flag = true;
+                        openedConnection = true;
                     }
                     // With a voucher number only that one payment is loaded. Without one, every
                     // payment of the batch in the given state is loaded below. documentType must
@@ -453,7 +453,7 @@ namespace Micr.Company
                         BatchApproval = companyDb.BatchApprovals.Where(ba => ba.BatchNumber == batchNumber && ba.BatchSource == batchSource).FirstOrDefault();
                         if (voucherNumber.IsNullOrWhiteSpace())
                             LoadedPayments = PmDocument.GetByBatch(Connection, LoadedBatch, documentState, loadAddress: false, loadApplyTo: true, loadBatch: true);
-                        if (flag)
+                        if (openedConnection)
                             Connection.Close();
                     }
                 }
@@ -465,7 +465,7 @@ namespace Micr.Company
             finally
             {
                 // Also closes the connection on the exception path when this method opened it.
-                if (Connection.State == ConnectionState.Open && flag)
+                if (Connection.State == ConnectionState.Open && openedConnection)
                     Connection.Close();
             }
         }
@@ -844,7 +844,7 @@ namespace Micr.Company
                         // Vouchers already expanded for this payment. A voucher applied more than
                         // once gets its apply fields every time, but its voucher fields and GL
                         // rows only once. The set starts empty for each payment.
-                        HashSet<string> hSet = new HashSet<string>();
+                        HashSet<string> expandedVouchers = new HashSet<string>();
                         // Look at the apply records
                         foreach (var applyRecord in payment.PaymentAppliedTo)
                         {
@@ -883,9 +883,9 @@ namespace Micr.Company
 
                             // A voucher that cannot be loaded still has its apply fields captured,
                             // but gets no voucher or GL rows.
-                            if (!hSet.Contains(applyRecord.VoucherNumber) && voucher != null)
+                            if (!expandedVouchers.Contains(applyRecord.VoucherNumber) && voucher != null)
                             {
-                                hSet.Add(applyRecord.VoucherNumber);
+                                expandedVouchers.Add(applyRecord.VoucherNumber);
                                 CheckAuditVoucherFieldNames.ForEach(f =>
                                 {
                                     string fName = f.Item2.Split('|')[0];
@@ -1349,8 +1349,7 @@ namespace Micr.Company
                 default:
                     throw new ArgumentOutOfRangeException("Field name '" + fieldName + "' is not part of the general fields");
             }
-            string s = str;
-            val = s;
+            val = str;
             return !val.IsNullOrWhiteSpace();
         }
 
@@ -1462,9 +1461,9 @@ namespace Micr.Company
                         // The destination is looked up only after the save, so a move within the
                         // same batch sees the already adjusted row.
                         var newChkAud = companyDb.MeCheckAudit.Where(ca => ca.QueueId == queueType && ca.BatchNumber == toBatchNumber).FirstOrDefault();
-                        var glDistBatch = ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.BatchNumber));
-                        var glDistCheckbook = ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.CheckbookId));
-                        var glDistQueue = ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.QueueId));
+                        var genInfoBatch = ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.BatchNumber));
+                        var genInfoCheckbook = ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.CheckbookId));
+                        var genInfoQueue = ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.QueueId));
                         var fBatch = new SqlParameter("FromBatchNumber", fromBatchNumber);
                         var tBatch = new SqlParameter("ToBatchNumber", toBatchNumber);
                         var queueTypeVal = new SqlParameter("QueueType", (int)queueType);
@@ -1518,10 +1517,10 @@ namespace Micr.Company
                                 UserId = chkAud.UserId
                             });
                             // Move the batch field info
-                            var glDistName = ObjectHelpers.GetClassTableName<MeCheckAuditGenInfo>();
-                            var glDistColumns = string.Join(",", new[]
+                            var genInfoTable = ObjectHelpers.GetClassTableName<MeCheckAuditGenInfo>();
+                            var genInfoColumns = string.Join(",", new[]
                             {
-                                glDistQueue,
+                                genInfoQueue,
                                 ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.CategoryName)),
                                 ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.Date)),
                                 ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.FieldValue)),
@@ -1530,9 +1529,9 @@ namespace Micr.Company
                                 ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.SequenceNumber)),
                                 ObjectHelpers.GetClassColumnName<MeCheckAuditGenInfo>(nameof(MeCheckAuditGenInfo.UserId)),
                             }.Select(s => "[" + s + "]"));
-                            var glDistQuery = " INSERT INTO " + glDistName + " ([" + glDistBatch + "],[" + glDistCheckbook + "]," + glDistColumns + ")  SELECT @ToBatchNumber, @CheckbookId, " + glDistColumns + "  FROM " + glDistName +
-                                "  WHERE [" + glDistBatch + "] = @FromBatchNumber \tAND [" + glDistQueue + "] = @QueueType ";
-                            companyDb.Database.ExecuteSqlCommand(glDistQuery, fBatch, tBatch, queueTypeVal, chkbookId);
+                            var genInfoQuery = " INSERT INTO " + genInfoTable + " ([" + genInfoBatch + "],[" + genInfoCheckbook + "]," + genInfoColumns + ")  SELECT @ToBatchNumber, @CheckbookId, " + genInfoColumns + "  FROM " + genInfoTable +
+                                "  WHERE [" + genInfoBatch + "] = @FromBatchNumber \tAND [" + genInfoQueue + "] = @QueueType ";
+                            companyDb.Database.ExecuteSqlCommand(genInfoQuery, fBatch, tBatch, queueTypeVal, chkbookId);
                         }
                         else
                         {
@@ -1543,11 +1542,11 @@ namespace Micr.Company
                             // to the new checkbook. This keeps them matching the parent row.
                             if (newChkAud.CheckbookId != (string)chkbookId.Value)
                             {
-                                // The checkbook is different, so we have to change all the GL dist fields for the batch
+                                // The checkbook is different, so we have to change all the general info fields for the batch
                                 newChkAud.CheckbookId = batch?.CheckbookId ?? chkAud.CheckbookId;
-                                var glDistName = ObjectHelpers.GetClassTableName<MeCheckAuditGenInfo>();
-                                var glDistQuery = " UPDATE " + glDistName + "  SET [" + glDistCheckbook + "] = @CheckbookId  WHERE [" + glDistBatch + "] = @ToBatchNumber \tAND [" + glDistQueue + "] = @QueueType ";
-                                companyDb.Database.ExecuteSqlCommand(glDistQuery, tBatch, queueTypeVal, chkbookId);
+                                var genInfoTable = ObjectHelpers.GetClassTableName<MeCheckAuditGenInfo>();
+                                var genInfoQuery = " UPDATE " + genInfoTable + "  SET [" + genInfoCheckbook + "] = @CheckbookId  WHERE [" + genInfoBatch + "] = @ToBatchNumber \tAND [" + genInfoQueue + "] = @QueueType ";
+                                companyDb.Database.ExecuteSqlCommand(genInfoQuery, tBatch, queueTypeVal, chkbookId);
                             }
                         }
                         // Save the attachment to allow for cascading (just incase)
@@ -1567,7 +1566,7 @@ namespace Micr.Company
                             // MeCheckAuditGenInfo and are reused here for the header, detail and
                             // currency detail tables. Those tables must therefore share these
                             // column names. Rows are matched by source batch and document number.
-                            var query = " UPDATE [" + t + "]  SET [" + glDistBatch + "] = @ToBatchNumber, \t[" + glDistCheckbook + "] = @CheckbookId WHERE [" + glDistBatch + "] = @FromBatchNumber \tAND [" + docNumberCol + "] = @DocumentNumber";
+                            var query = " UPDATE [" + t + "]  SET [" + genInfoBatch + "] = @ToBatchNumber, \t[" + genInfoCheckbook + "] = @CheckbookId WHERE [" + genInfoBatch + "] = @FromBatchNumber \tAND [" + docNumberCol + "] = @DocumentNumber";
                             companyDb.Database.ExecuteSqlCommand(query, fBatch, tBatch, chkbookId, docNumberSqlParam);
                         }
                         // Errors are rethrown to the caller after the connection is closed.
@@ -2035,8 +2034,6 @@ namespace Micr.Company
         /// </summary>
         public bool PrintLogToPdf(out string exceptionMessage)
         {
-            bool ret;
-
             exceptionMessage = string.Empty;
             try
             {
@@ -2069,7 +2066,7 @@ namespace Micr.Company
                 }
 
                 var csSetup = MultiCurrencySetup.Get(this.Connection);
-                bool flag = false;
+                bool anyCopyPrinted = false;
                 // GetDirectoryName drops the last path segment. "C:\Checks\Pdf" yields
                 // "C:\Checks", while "C:\Checks\Pdf\" yields "C:\Checks\Pdf". The folder from
                 // GetPdfFileName is appended to that result.
@@ -2129,7 +2126,7 @@ namespace Micr.Company
                             // Use the stub directly if it is file based (helps with formatting as well as coping with input trays)
                             if (PrintEngine.PrintCopyToPDF((int)this.CheckAudit.QueueId, header.CheckId, "PAYABLES", fullPath, fileName, this.CheckAudit.MeAttachmentIds_1, this.CheckAudit.MeAttachmentIds_2, stubDef?.MeNonNegotiableWord ?? string.Empty))
                             {
-                                flag = true;
+                                anyCopyPrinted = true;
                             }
 
                         }
@@ -2137,7 +2134,7 @@ namespace Micr.Company
                             throw new Exception("Could not get file name for payment");
                     }
                     // PrintQueue runs only when at least one copy to PDF succeeded.
-                    if (flag)
+                    if (anyCopyPrinted)
                         return PrintEngine.PrintQueue((int)this.CheckAudit.QueueId);
                     return false;
 
@@ -2146,9 +2143,8 @@ namespace Micr.Company
             catch (Exception ex)
             {
                 exceptionMessage = ex.GetMessageRecursively();
-                ret = false;
+                return false;
             }
-            return ret;
         }
 
         #endregion
@@ -2160,8 +2156,8 @@ namespace Micr.Company
         /// </summary>
         public void Dispose()
         {
-            ((IDisposable)Connection)?.Dispose();
-            ((IDisposable)SystemConnection)?.Dispose();
+            Connection?.Dispose();
+            SystemConnection?.Dispose();
         }
 
         #endregion
